@@ -386,11 +386,12 @@ namespace WindowsFormsApplication1
         /// </summary>
         public void AddRowToDB(string utt)
         {
+            // Tabs would break the tab-separated index file; replaced before the repeat check so a
+            // line with a tab is a repeat too.
+            utt = utt?.Replace("\t", " ");
             if (utt!=null)
             if (!usedUtts.Contains(utt))
             {
-                // Tabs would break the tab-separated index file.
-                utt = utt.Replace("\t", " ");
                 db.Rows.Add(new object[] { "lause_" + index.ToString("D5") + ".wav", "", "", utt, "","" });
                 index++;
              

@@ -24,7 +24,6 @@ namespace WindowsFormsApplication1
             mainWindow = new Main();
             InitDB();
             ReadProjects();
-            InitDBView();
         }
 
 
@@ -69,6 +68,8 @@ namespace WindowsFormsApplication1
 
         private void InitDBView()
         {
+            // Mono makes no columns for a table bound while this is off.
+            dGV.AutoGenerateColumns = true;
             dGV.DataSource = db;
             dGV.AutoGenerateColumns = false;
 
@@ -86,9 +87,13 @@ namespace WindowsFormsApplication1
             this.Show();
         }
 
+        /// <summary>
+        /// Bound here, not in the constructor: Mono rebinds the grid when the form is first shown
+        /// and drops the columns made before.
+        /// </summary>
         private void ProjectForm_Load(object sender, EventArgs e)
         {
-
+            InitDBView();
         }
 
         private void Button_new_Click(object sender, EventArgs e)

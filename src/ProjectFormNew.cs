@@ -43,9 +43,9 @@ namespace WindowsFormsApplication1
                 return s;
             }
             s = System.Text.RegularExpressions.Regex.Replace(s, @"\s", @"_");
-            // Only ASCII letters, digits and the listed Estonian letters survive, so the name
+            // Only ASCII letters, digits, "_" and the listed Estonian letters survive, so the name
             // cannot contain a path separator or dot.
-            s = System.Text.RegularExpressions.Regex.Replace(s, @"[^a-zA-Z0-9ÖÄÜÕöäüõžšŽŠ]", "");
+            s = System.Text.RegularExpressions.Regex.Replace(s, @"[^a-zA-Z0-9_ÖÄÜÕöäüõžšŽŠ]", "");
             return s;
         }
 

@@ -46,7 +46,7 @@ namespace WindowsFormsApplication1
             catch (NAudio.MmException err)
             {
 
-                System.Windows.MessageBox.Show(
+                System.Windows.Forms.MessageBox.Show(
                     "Mikrofon pole ühendatud (" + err.Message + ")",
                     "Mikrofon pole ühendatud");
                 // Without a microphone the whole process exits with code 32.
