@@ -115,7 +115,8 @@ namespace WindowsFormsApplication1
             rec = new Recorder(48000, 16, 1);
             frm = new Iserv(this);
             allDone = false;
-            frm.Show();
+            // Owned by the project window, so it opens and stays above it.
+            frm.Show(fmain);
         }
 
         public void GcClose()
@@ -240,6 +241,7 @@ namespace WindowsFormsApplication1
         {
             db = new DataTable();
             usedUtts.Clear();
+            index = 1;
             db.Columns.Add("Fail", typeof(string));
             db.Columns[R_FILE].ReadOnly = true;
             db.Columns.Add("Aeg", typeof(string));

@@ -159,6 +159,9 @@ namespace WindowsFormsApplication1
 
         private void Main_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Off the screen first: Mono closes no other window while a visible modal form is the
+            // active one, and the reading window must close with this one.
+            Hide();
             if (doc.IsGCinit())
             {
                 doc.GcClose();

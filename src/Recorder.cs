@@ -104,11 +104,11 @@ namespace WindowsFormsApplication1
         public string LengthToString(long l)
         {
             // At 48000 Hz, 16 bits, mono this is 96000 bytes per second: 144000 bytes gives
-            // "1:500", 96960 gives "1:10" as milliseconds are not zero-padded.
+            // "1:500", 96960 gives "1:010".
             long bytesPerSec = sampleRate * channels * (nBits/8) ;
             long sec = l / bytesPerSec;
             long ms = ((l % bytesPerSec) * 1000) / bytesPerSec  ;
-            return sec.ToString() + ":" + ms.ToString();
+            return sec.ToString() + ":" + ms.ToString("D3");
         }
         public bool IsRecording()
         {

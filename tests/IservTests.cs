@@ -68,27 +68,63 @@ namespace Salvestaja.Tests
         }
 
         [Fact]
+        public void TakeLengthIsSecondsAndThreeDigitsOfMilliseconds()
+        {
+            var recorder = new Recorder(48000, 16, 1);
+            try
+            {
+                Assert.Equal("1:010", recorder.LengthToString(96960));
+            }
+            finally
+            {
+                recorder.Close();
+            }
+        }
+
+        [Fact]
         public void ClosingTheReadingWindowEndsTheSession_AndClosingTheProjectClosesIt()
         {
             string folder = Ui.NewProject("!INDEX\t2\nlause_00001.wav\t\t\tEsimene lause.\t\t\n");
+            string take = Path.Combine(folder, "lause_00001.wav");
+            string name = Path.GetFileName(folder);
             try
             {
-                using (var main = new Main())
+                using (var form = new ProjectForm())
                 {
-                    main.LoadWork(folder);
-                    main.Show();
-                    DataTable table = (DataTable)Ui.Find<DataGridView>(main, "dGV").DataSource;
-                    Ui.Click(main, "button_record");
-                    Ui.Pump(300);
-                    Application.OpenForms.OfType<Iserv>().Single().Close();
-                    Assert.Empty(Application.OpenForms.OfType<Iserv>());
-                    Assert.Equal("", table.Rows[0]["Aeg"]);
+                    form.Show();
+                    Ui.Pump(200);
+                    DataGridView list = Ui.Find<DataGridView>(form, "dGV");
+                    list.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == name).Selected = true;
+                    string timeAfterClose = null;
+                    int readingAfterClose = -1;
+                    Form activeAtClose = null;
+                    Main project = null;
+                    // The project window is shown with ShowDialog, as "Ava salvestus" does.
+                    Ui.WhenShown<Main>(main =>
+                    {
+                        project = main;
+                        Ui.Click(main, "button_record");
+                        Ui.Pump(300);
+                        Application.OpenForms.OfType<Iserv>().Single().Close();
+                        readingAfterClose = Application.OpenForms.OfType<Iserv>().Count();
+                        timeAfterClose = (string)((DataTable)Ui.Find<DataGridView>(main, "dGV").DataSource).Rows[0]["Aeg"];
 
-                    Ui.Click(main, "button_record");
-                    Assert.Single(Application.OpenForms.OfType<Iserv>());
-                    File.Delete(Path.Combine(folder, "0index.kj2"));
-                    main.Close();
+                        Ui.Click(main, "button_record");
+                        Ui.Pump(300);
+                        File.Delete(Path.Combine(folder, "0index.kj2"));
+                        Ui.MakeActive(main);
+                        activeAtClose = Form.ActiveForm;
+                        main.Close();
+                    });
+                    Ui.Click(form, "button_open");
+                    Assert.Equal(0, readingAfterClose);
+                    Assert.Equal("", timeAfterClose);
+                    Assert.Same(project, activeAtClose);
                     Assert.Empty(Application.OpenForms.OfType<Iserv>());
+                    // The take has ended: its file no longer grows.
+                    long length = new FileInfo(take).Length;
+                    Ui.Pump(300);
+                    Assert.Equal(length, new FileInfo(take).Length);
                 }
                 Assert.Contains("Esimene lause.", File.ReadAllText(Path.Combine(folder, "0index.kj2")));
             }

@@ -21,9 +21,9 @@ namespace Salvestaja.Tests
         }
 
         [Fact]
-        public void ListsIndexedProjects_OpensOneByDoubleClick_AndListsANewOneAfterItsWindowCloses()
+        public void ListsIndexedProjects_OpensOneByDoubleClick_AndListsANewOneNumberedFromOneAfterItsWindowCloses()
         {
-            string listed = Ui.NewProject("!INDEX\t2\nlause_00001.wav\t\t\tTere.\t\t\n");
+            string listed = Ui.NewProject("!INDEX\t25\nlause_00001.wav\t\t\tTere.\t\t\n");
             string unlisted = Ui.NewProject(null);
             string name = Path.GetFileName(listed);
             try
@@ -51,12 +51,15 @@ namespace Salvestaja.Tests
                         Ui.Find<TextBox>(f, "textBox_name").Text = name + " uus";
                         Ui.Click(f, "button_ok");
                     });
+                    string firstFile = null;
                     Ui.WhenShown<Main>(m =>
                     {
                         Ui.Menu(m, "menuItem_demo");
+                        firstFile = (string)Ui.Find<DataGridView>(m, "dGV").Rows[0].Cells[0].Value;
                         m.Close();
                     });
                     Ui.Click(form, "button_new");
+                    Assert.Equal("lause_00001.wav", firstFile);
                     Assert.Contains(name + "_uus", Names(grid));
                     Assert.False(grid.Columns[1].Visible);
                 }

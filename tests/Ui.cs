@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -105,6 +106,35 @@ namespace Salvestaja.Tests
         {
             typeof(DataGridView).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(DataGridViewCellEventArgs) }, null)
                 .Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
+        }
+
+        [DllImport("libX11.so.6")]
+        private static extern IntPtr XOpenDisplay(string name);
+
+        [DllImport("libX11.so.6")]
+        private static extern IntPtr XDefaultRootWindow(IntPtr display);
+
+        [DllImport("libX11.so.6")]
+        private static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+
+        [DllImport("libX11.so.6")]
+        private static extern int XChangeProperty(IntPtr display, IntPtr window, IntPtr property, IntPtr type, int format, int mode, ref IntPtr data, int elements);
+
+        [DllImport("libX11.so.6")]
+        private static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>
+        /// Makes form the active window as a window manager does, through the root window's
+        /// _NET_ACTIVE_WINDOW, which Mono reads for Form.ActiveForm; the tests' display has no
+        /// window manager.
+        /// </summary>
+        public static void MakeActive(Form form)
+        {
+            IntPtr display = XOpenDisplay(null);
+            IntPtr window = form.Handle;
+            // 33 is XA_WINDOW, 0 PropModeReplace.
+            XChangeProperty(display, XDefaultRootWindow(display), XInternAtom(display, "_NET_ACTIVE_WINDOW", false), (IntPtr)33, 32, 0, ref window, 1);
+            XCloseDisplay(display);
         }
 
         public static string NewProject(string index)
