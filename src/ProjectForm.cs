@@ -101,12 +101,19 @@ namespace WindowsFormsApplication1
             ProjectFormNew formNew = new ProjectFormNew();
             if (formNew.ShowDialog() == DialogResult.OK)
             {
+                // Started anew, a recording already under this name would lose its index and takes.
+                if (File.Exists(Path.Combine(rootPath, formNew.WorkName, "0index.kj2")))
+                {
+                    MessageBox.Show(string.Format("Salvestus '{0}' on juba olemas.", formNew.WorkName), "Uus salvestus");
+                    formNew.Dispose();
+                    return;
+                }
                 this.Hide();
 
                 string workFullPath = Path.Combine(rootPath, formNew.WorkName);
 
-                // CreateDirectory does nothing if the folder already exists, so a name already in
-                // use reuses that folder.
+                // CreateDirectory does nothing if the folder already exists, so a folder that holds
+                // no recording is reused.
                 Directory.CreateDirectory(workFullPath);
                 mainWindow.NewWork(workFullPath);
                 mainWindow.ShowDialog();
@@ -118,6 +125,7 @@ namespace WindowsFormsApplication1
                 InitDBView();
                 this.Show();
             }
+            formNew.Dispose();
         }
 
         private void DGV_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -167,13 +175,13 @@ namespace WindowsFormsApplication1
                     try
                     {
                         dir.Delete(true);
-                    } catch (Exception)
+                        // The row was added and never accepted, so Delete removes it from the table
+                        // at once; a folder that could not be deleted stays listed.
+                        DBrow.Delete();
+                    } catch (Exception err)
                     {
-
+                        MessageBox.Show("Salvestust ei saanud kustutada (" + err.Message + ")", "Kustuta");
                     }
-                    // The row was added and never accepted, so Delete removes it from the table at
-                    // once.
-                    DBrow.Delete();
                 }
             }
         }

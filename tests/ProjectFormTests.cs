@@ -21,7 +21,7 @@ namespace Salvestaja.Tests
         }
 
         [Fact]
-        public void ListsIndexedProjects_OpensOneByDoubleClick_AndListsANewOneNumberedFromOneAfterItsWindowCloses()
+        public void ListsIndexedProjects_OpensOneByDoubleClick_AndListsANewOneNumberedFromOneAfterItsWindowCloses_ButRefusesANameInUse()
         {
             string listed = Ui.NewProject("!INDEX\t25\nlause_00001.wav\t\t\tTere.\t\t\n");
             string unlisted = Ui.NewProject(null);
@@ -62,6 +62,22 @@ namespace Salvestaja.Tests
                     Assert.Equal("lause_00001.wav", firstFile);
                     Assert.Contains(name + "_uus", Names(grid));
                     Assert.False(grid.Columns[1].Visible);
+
+                    // A name in use is refused, and that recording keeps its index.
+                    Ui.WhenShown<ProjectFormNew>(f =>
+                    {
+                        Ui.Find<TextBox>(f, "textBox_name").Text = name;
+                        Ui.Click(f, "button_ok");
+                    });
+                    string shown = null;
+                    Ui.WhenShown(f => f is Main || f.GetType().Name == "MessageBoxForm", f =>
+                    {
+                        shown = f.Text;
+                        if (f is Main) f.Close(); else Ui.ClickButton(f, "OK");
+                    });
+                    Ui.Click(form, "button_new");
+                    Assert.Equal("Uus salvestus", shown);
+                    Assert.Contains("Tere.", File.ReadAllText(Path.Combine(listed, "0index.kj2")));
                 }
             }
             finally
