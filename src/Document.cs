@@ -66,7 +66,7 @@ namespace WindowsFormsApplication1
             int doneRows = 0;
             for (int i = 0; i < db.Rows.Count; i++)
             {
-                if (!String.Equals((string)db.Rows[i][1],"",StringComparison.Ordinal))
+                if (!String.Equals((string)db.Rows[i][R_TIME],"",StringComparison.Ordinal))
                 {
 
                     doneRows++;
@@ -83,7 +83,7 @@ namespace WindowsFormsApplication1
         {
             for (int i = 0; i < db.Rows.Count; i++)
             {
-                if (String.Equals((string)db.Rows[i][1], "",StringComparison.Ordinal)) {
+                if (String.Equals((string)db.Rows[i][R_TIME], "",StringComparison.Ordinal)) {
                     return i;
                 }
             }
@@ -152,8 +152,8 @@ namespace WindowsFormsApplication1
             if (String.Equals(wFolder, "", StringComparison.Ordinal)) {
                 return;
             }
-            using (FileStream rd = new FileStream(wFolder + "0index.kj2", FileMode.Create)) {
-                Save(rd);
+            using (FileStream file = new FileStream(wFolder + "0index.kj2", FileMode.Create)) {
+                Save(file);
             }
         }
 
@@ -253,10 +253,10 @@ namespace WindowsFormsApplication1
             db.Columns.Add("Kommentaar", typeof(string));
             db.Columns.Add("EXT", typeof(string));
             db.Columns[R_EXT].ReadOnly = true;
-            db.Columns.Add(" ", typeof(string)); //plaai buton
+            db.Columns.Add(" ", typeof(string)); // play button
             db.Columns[R_PLAY].ReadOnly = true;
             db.Columns[R_PLAY].DefaultValue = "";
-            db.Columns.Add("  ", typeof(string)); // clear buton
+            db.Columns.Add("  ", typeof(string)); // clear button
             db.Columns[R_CLEAR].ReadOnly = true;
             db.Columns[R_CLEAR].DefaultValue = "";
         }
@@ -282,9 +282,9 @@ namespace WindowsFormsApplication1
                     {
 
                         arch.CreateEntryFromFile(wFolder + dsRow[R_FILE], dstfilename);      // put the contents   
-                        String FileNameNoExt = Regex.Replace(dstfilename, "\\.wav", ".txt");
+                        String txtFilename = Regex.Replace(dstfilename, "\\.wav", ".txt");
 
-                        using (StreamWriter sw = new StreamWriter(arch.CreateEntry(FileNameNoExt).Open()))
+                        using (StreamWriter sw = new StreamWriter(arch.CreateEntry(txtFilename).Open()))
                                 sw.WriteLine(dsRow[R_UTT]);
                                 
                     }
@@ -487,7 +487,7 @@ namespace WindowsFormsApplication1
         /// <summary>
         /// Toggles only between empty and "Ära loe"; a recorded row is left as it is.
         /// </summary>
-        internal void DoggleRowSkip(DataRow row)
+        internal void ToggleRowSkip(DataRow row)
         {
             if (String.Equals((string)row[R_TIME],"", StringComparison.Ordinal)) {
                 db.Columns[R_TIME].ReadOnly = false;

@@ -151,7 +151,7 @@ namespace WindowsFormsApplication1
                     doc.SetRowStatus(row);
                     break;
                 case "Aeg":
-                    doc.DoggleRowSkip(row);
+                    doc.ToggleRowSkip(row);
                     break;
             }
             UpdateStats();
