@@ -62,7 +62,7 @@ namespace WindowsFormsApplication1
             this.dGV.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dGV.Size = new System.Drawing.Size(737, 522);
             this.dGV.TabIndex = 0;
-            this.dGV.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGV_CellContentDoubleClick);
+            this.dGV.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGV_CellDoubleClick);
             // 
             // button_new
             // 

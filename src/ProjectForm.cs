@@ -43,8 +43,7 @@ namespace WindowsFormsApplication1
             rootPath = Path.Combine(personalFolder, "salvestaja");
 
             DirectoryInfo rootDir = Directory.CreateDirectory(rootPath);
-            DirectoryInfo[] listDirs;
-            listDirs = rootDir.GetDirectories();
+            DirectoryInfo[] listDirs = rootDir.GetDirectories();
             for (int i = 0; i < listDirs.Length; i++)
             {
                 String FullDirPath = listDirs[i].FullName;
@@ -53,11 +52,10 @@ namespace WindowsFormsApplication1
 
                 // A subfolder is listed only if it holds this index file; folders without it are
                 // ignored.
-                string KIIfile = Path.Combine(FullDirPath, "0index.kj2");
-                if (File.Exists(KIIfile))
+                string indexFile = Path.Combine(FullDirPath, "0index.kj2");
+                if (File.Exists(indexFile))
                 {
-                    DataRow row;
-                    row = db.NewRow();
+                    DataRow row = db.NewRow();
                     row[0] = DirName;
                     row[1] = FullDirPath;
                     db.Rows.Add(row);
@@ -128,13 +126,12 @@ namespace WindowsFormsApplication1
             formNew.Dispose();
         }
 
-        private void DGV_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void DGV_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // Row index -1 is the column header.
             if (e.RowIndex > -1)
             {
-                DataRowView rowView = (DataRowView)dGV.Rows[e.RowIndex].DataBoundItem;
-                DataRow DBrow = rowView.Row;
+                DataRow DBrow = ((DataRowView)dGV.Rows[e.RowIndex].DataBoundItem).Row;
                 this.LoadWork((string)DBrow[1]);
             }
         }
@@ -143,8 +140,7 @@ namespace WindowsFormsApplication1
         {
             if (dGV.SelectedRows.Count > 0)
             {
-                DataRowView rowView = (DataRowView)dGV.SelectedRows[0].DataBoundItem;
-                DataRow DBrow = rowView.Row;
+                DataRow DBrow = ((DataRowView)dGV.SelectedRows[0].DataBoundItem).Row;
                 this.LoadWork((string)DBrow[1]);
             }
         }
@@ -153,8 +149,7 @@ namespace WindowsFormsApplication1
         {
             if (dGV.SelectedRows.Count > 0)
             {
-                DataRowView rowView = (DataRowView)dGV.SelectedRows[0].DataBoundItem;
-                DataRow DBrow = rowView.Row;
+                DataRow DBrow = ((DataRowView)dGV.SelectedRows[0].DataBoundItem).Row;
                 mainWindow.SaveZip((string)DBrow[1], (string)DBrow[0]);
             }
         }
@@ -163,11 +158,10 @@ namespace WindowsFormsApplication1
         {
             if (dGV.SelectedRows.Count > 0)
             {
-                DataRowView rowView = (DataRowView)dGV.SelectedRows[0].DataBoundItem;
-                DataRow DBrow = rowView.Row;
+                DataRow DBrow = ((DataRowView)dGV.SelectedRows[0].DataBoundItem).Row;
 
                 const string message = "Kas kustutame salvestuse '{0}'?";
-                var confirmResult = MessageBox.Show(string.Format(message, (string)DBrow[0]), "Kustuta", MessageBoxButtons.YesNo);
+                var confirmResult = MessageBox.Show(string.Format(message, DBrow[0]), "Kustuta", MessageBoxButtons.YesNo);
                 
                 if (confirmResult == DialogResult.Yes)
                 {
