@@ -99,16 +99,16 @@ namespace WindowsFormsApplication1
             ProjectFormNew formNew = new ProjectFormNew();
             if (formNew.ShowDialog() == DialogResult.OK)
             {
+                string workFullPath = Path.Combine(rootPath, formNew.WorkName);
+
                 // Started anew, a recording already under this name would lose its index and takes.
-                if (File.Exists(Path.Combine(rootPath, formNew.WorkName, "0index.kj2")))
+                if (File.Exists(Path.Combine(workFullPath, "0index.kj2")))
                 {
                     MessageBox.Show(string.Format("Salvestus '{0}' on juba olemas.", formNew.WorkName), "Uus salvestus");
                     formNew.Dispose();
                     return;
                 }
                 this.Hide();
-
-                string workFullPath = Path.Combine(rootPath, formNew.WorkName);
 
                 // CreateDirectory does nothing if the folder already exists, so a folder that holds
                 // no recording is reused.
